@@ -16,7 +16,7 @@ public class GameGUI : MonoBehaviour
 	
 	public void  OnGUI (){
 		// Shows the saved name, then the player score, e.g. "Ann: 3".
-		pScore.text = RuntimeServices.op_Addition (RuntimeServices.op_Addition (RuntimeServices.op_Addition (string.Empty, username), ": "), (object)Ball.playerScore);
-		eScore.text = RuntimeServices.op_Addition ("Enemy Score: ", (object)Ball.enemyScore);
+		pScore.text = RuntimeServices.op_Addition (RuntimeServices.op_Addition (RuntimeServices.op_Addition (string.Empty, username), ": "), Ball.playerScore);
+		eScore.text = RuntimeServices.op_Addition ("Enemy Score: ", Ball.enemyScore);
 	}
 }
