@@ -6,7 +6,6 @@ using UnityEngine;
 public class sleep : MonoBehaviour
 {
 	public void  Start (){
-		// -1 is Unity's value for never letting the screen dim or sleep.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 }
